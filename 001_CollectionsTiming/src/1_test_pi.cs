@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Collections;
+
+namespace 第一章_Collections_类_泛型类和Timing类概述_练习一
+{
+    /// <summary>
+    /// This is a value type, so each queue holds its own copy and later edits to a variable do not
+    /// reach it.
+    /// </summary>
+    public struct StudentTestPapers
+    {
+        private string name;
+        private string describe;
+        private int serial_numeber;
+        public string Name { get { return name; } set { name = value; } }
+        public string Describe { get { return describe; } set { describe = value; } }
+        public int Serial_Numeber { get { return serial_numeber; } set { serial_numeber = value; } }
+    }
+    public class Test
+    {
+        public Queue<StudentTestPapers> SubmitTestPapersPile = new Queue<StudentTestPapers>();
+        public Queue<StudentTestPapers> SubmitTestPapersPile_1 = new Queue<StudentTestPapers>();
+        public Queue<StudentTestPapers> OutTestPapersPile = new Queue<StudentTestPapers>();
+        public Queue<StudentTestPapers> OutTestPapersPile_1 = new Queue<StudentTestPapers>();
+        public Test()
+        {
+        }
+        public bool SubmitTestPaper(StudentTestPapers studenttest)
+        {
+            int a = SubmitTestPapersPile.Count;
+            SubmitTestPapersPile.Enqueue(studenttest);
+            // Enqueue always grows the count by one, so this always returns true.
+            return a<SubmitTestPapersPile.Count ? true : false;
+            
+        }
+        public StudentTestPapers Examine(string Name ,int  Serial_Numeber)
+        {
+            bool a = true;
+            StudentTestPapers que;
+            que = new StudentTestPapers();
+            foreach(StudentTestPapers studenttest in SubmitTestPapersPile)
+            {
+              // The flag a means only the first paper with this name and number is taken. Later
+              // duplicates stay in the queue.
+              if(a&& studenttest.Name.Equals(Name)&&studenttest.Serial_Numeber.Equals(Serial_Numeber) )
+                {
+                    que = studenttest;
+                    OutTestPapersPile.Enqueue(studenttest);
+                    a = false;
+                }
+              else
+                {
+                    // SubmitTestPapersPile_1 is only scratch space. It must be empty when the
+                    // method starts, which the Clear below ensures for the next call.
+                    SubmitTestPapersPile_1.Enqueue(studenttest);
+                }
+            }
+            // The queue cannot be changed while the foreach runs, so it is cleared and refilled
+            // only after the loop. Kept papers go back in their old order. For example, if A, B, C
+            // are waiting and B is taken, A, C remain.
+            SubmitTestPapersPile.Clear();
+            foreach(StudentTestPapers studenttest in SubmitTestPapersPile_1)
+            {
+                SubmitTestPapersPile.Enqueue(studenttest);
+            }
+            SubmitTestPapersPile_1.Clear();
+            // If nothing matched, this is a default struct (Name null, number 0) and both queues
+            // keep their contents.
+            return que;
+        }
+        public StudentTestPapers SendBack(string Name, int Serial_Numeber)
+        {
+            bool a = true;
+            StudentTestPapers que;
+            que = new StudentTestPapers();
+            foreach (StudentTestPapers studenttest in OutTestPapersPile)
+            {
+                if (a && studenttest.Name.Equals(Name) && studenttest.Serial_Numeber.Equals(Serial_Numeber))
+                {
+                    que = studenttest;
+                    // A returned paper goes to the back of the waiting queue, not to its former
+                    // place.
+                    SubmitTestPapersPile.Enqueue(studenttest);
+                    a = false;
+                }
+                else
+                {
+                    OutTestPapersPile_1.Enqueue(studenttest);
+                }
+
+
+            }
+            // This rebuilds the queue in the same way as Examine, removing only the first match.
+            OutTestPapersPile.Clear();
+            foreach (StudentTestPapers studenttest in OutTestPapersPile_1)
+            {
+                OutTestPapersPile.Enqueue(studenttest);
+                
+            }
+            OutTestPapersPile_1.Clear();
+            return que;
+        }
+        public bool Quit()
+        {
+            // Every taken paper is appended, in order, after the papers already waiting.
+            foreach (StudentTestPapers i in OutTestPapersPile)
+            {
+                SubmitTestPapersPile.Enqueue(i);
+
+            }
+            OutTestPapersPile.Clear();
+            // After the Clear this is always true.
+            return OutTestPapersPile.Count == 0 ? true : false;
+        }
+
+    }
+    public partial class App : Application
+    {
+    }
+    
+    public partial class MainWindow : Window
+    {
+        Test thistest = new Test();
+        public MainWindow()
+        {
+            InitializeComponent();
+            // queDataGrid already has its columns defined in XAML. Turning off auto-generation
+            // stops them from appearing twice.
+            queDataGrid.AutoGenerateColumns = false;
+
+        }
+
+        private void Add_Click(object sender, RoutedEventArgs e)
+        {
+            
+           // int.Parse throws FormatException if the number box is empty or not a whole number.
+           thistest.SubmitTestPaper(new StudentTestPapers {Name = Name.Text ,Describe = Describe.Text, Serial_Numeber = int.Parse(Serial_Numeber.Text)});
+            queDataGrid.ItemsSource = thistest.SubmitTestPapersPile;
+            // Queue raises no change notifications, so the grid has to be refreshed by hand after
+            // each change.
+            queDataGrid.Items.Refresh();
+        }
+
+        private void Show_Click(object sender, RoutedEventArgs e)
+        {
+            thistest.Examine(Name.Text, int.Parse(Serial_Numeber.Text));
+            queDataGrid.ItemsSource = thistest.SubmitTestPapersPile;
+            queDataGrid.Items.Refresh();
+            queDataGrid1.ItemsSource = thistest.OutTestPapersPile;
+            queDataGrid1.Items.Refresh();
+        }
+
+        private void SendBackTest_Click(object sender, RoutedEventArgs e)
+        {
+            thistest.SendBack(Name.Text, int.Parse(Serial_Numeber.Text));
+            queDataGrid.ItemsSource = thistest.SubmitTestPapersPile;
+            queDataGrid.Items.Refresh();
+            queDataGrid1.ItemsSource = thistest.OutTestPapersPile;
+            queDataGrid1.Items.Refresh();
+        }
+
+        private void Quit_Click(object sender, RoutedEventArgs e)
+        {
+            thistest.Quit();
+            queDataGrid.ItemsSource = thistest.SubmitTestPapersPile;
+            queDataGrid.Items.Refresh();
+            queDataGrid1.ItemsSource = thistest.OutTestPapersPile;
+            queDataGrid1.Items.Refresh();
+        }
+    }
+}
