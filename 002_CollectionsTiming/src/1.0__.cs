@@ -20,9 +20,7 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习三
 
             if (type3.IsArray)
             {
-                // The length is appended to the format string before formatting, so the type name
-                // is printed with 5 directly after it.
-                Console.WriteLine("The array type is: {0}" + ints.GetLength(0), type3);
+                Console.WriteLine("The array type is: {0} {1}", type3, ints.GetLength(0));
             }
             else
             {
