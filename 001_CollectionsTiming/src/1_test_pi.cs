@@ -136,8 +136,9 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习一
         private void Add_Click(object sender, RoutedEventArgs e)
         {
             
-           // int.Parse throws FormatException if the number box is empty or not a whole number.
-           thistest.SubmitTestPaper(new StudentTestPapers {Name = Name.Text ,Describe = Describe.Text, Serial_Numeber = int.Parse(Serial_Numeber.Text)});
+           // An empty number box or one that is not a whole number shows a message and changes nothing.
+           if (!int.TryParse(Serial_Numeber.Text, out int serial_numeber)) { MessageBox.Show("Serial Number must be a whole number."); return; }
+           thistest.SubmitTestPaper(new StudentTestPapers {Name = Name.Text ,Describe = Describe.Text, Serial_Numeber = serial_numeber});
             queDataGrid.ItemsSource = thistest.SubmitTestPapersPile;
             // Queue raises no change notifications, so the grid has to be refreshed by hand after
             // each change.
@@ -146,7 +147,8 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习一
 
         private void Show_Click(object sender, RoutedEventArgs e)
         {
-            thistest.Examine(Name.Text, int.Parse(Serial_Numeber.Text));
+            if (!int.TryParse(Serial_Numeber.Text, out int serial_numeber)) { MessageBox.Show("Serial Number must be a whole number."); return; }
+            thistest.Examine(Name.Text, serial_numeber);
             queDataGrid.ItemsSource = thistest.SubmitTestPapersPile;
             queDataGrid.Items.Refresh();
             queDataGrid1.ItemsSource = thistest.OutTestPapersPile;
@@ -155,7 +157,8 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习一
 
         private void SendBackTest_Click(object sender, RoutedEventArgs e)
         {
-            thistest.SendBack(Name.Text, int.Parse(Serial_Numeber.Text));
+            if (!int.TryParse(Serial_Numeber.Text, out int serial_numeber)) { MessageBox.Show("Serial Number must be a whole number."); return; }
+            thistest.SendBack(Name.Text, serial_numeber);
             queDataGrid.ItemsSource = thistest.SubmitTestPapersPile;
             queDataGrid.Items.Refresh();
             queDataGrid1.ItemsSource = thistest.OutTestPapersPile;
