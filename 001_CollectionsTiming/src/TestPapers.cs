@@ -33,7 +33,7 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习一
             int a = SubmitTestPapersPile.Count;
             SubmitTestPapersPile.Enqueue(studenttest);
             // Enqueue always grows the count by one, so this always returns true.
-            return a<SubmitTestPapersPile.Count ? true : false;
+            return a<SubmitTestPapersPile.Count;
             
         }
         public StudentTestPapers Examine(string Name ,int  Serial_Numeber)
@@ -113,7 +113,7 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习一
             }
             OutTestPapersPile.Clear();
             // After the Clear this is always true.
-            return OutTestPapersPile.Count == 0 ? true : false;
+            return OutTestPapersPile.Count == 0;
         }
 
     }

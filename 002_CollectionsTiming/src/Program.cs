@@ -65,9 +65,7 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习三
         private static void AddRow_1100W<T>() where T : IList, new()
         {
              
-            // For a reference type default(T) is null, so a new T is created; for a value type
-            // default(T) itself is used.
-            T t = default(T) == null ? new T() : default(T);
+            T t = new T();
              
             for (int i = 0; i < 11000000; i++)
             {
