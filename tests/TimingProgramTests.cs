@@ -27,7 +27,7 @@ public class TimingProgramTests
     public void Timing_measures_the_work_between_start_and_stop_and_Reset_clears_it()
     {
         var t = new Timing();
-        t.StarTime();
+        t.StartTime();
         var end = DateTime.UtcNow.AddMilliseconds(50);
         while (DateTime.UtcNow < end) { }
         t.StopTime();

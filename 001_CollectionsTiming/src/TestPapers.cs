@@ -30,26 +30,26 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习一
         }
         public bool SubmitTestPaper(StudentTestPapers studenttest)
         {
-            int a = SubmitTestPapersPile.Count;
+            int countBefore = SubmitTestPapersPile.Count;
             SubmitTestPapersPile.Enqueue(studenttest);
             // Enqueue always grows the count by one, so this always returns true.
-            return a<SubmitTestPapersPile.Count;
+            return countBefore<SubmitTestPapersPile.Count;
             
         }
         public StudentTestPapers Examine(string Name ,int  Serial_Numeber)
         {
-            bool a = true;
-            StudentTestPapers que;
-            que = new StudentTestPapers();
+            bool searching = true;
+            StudentTestPapers paper;
+            paper = new StudentTestPapers();
             foreach(StudentTestPapers studenttest in SubmitTestPapersPile)
             {
-              // The flag a means only the first paper with this name and number is taken. Later
-              // duplicates stay in the queue.
-              if(a&& studenttest.Name.Equals(Name)&&studenttest.Serial_Numeber.Equals(Serial_Numeber) )
+              // The flag searching means only the first paper with this name and number is
+              // taken. Later duplicates stay in the queue.
+              if(searching&& studenttest.Name.Equals(Name)&&studenttest.Serial_Numeber.Equals(Serial_Numeber) )
                 {
-                    que = studenttest;
+                    paper = studenttest;
                     OutTestPapersPile.Enqueue(studenttest);
-                    a = false;
+                    searching = false;
                 }
               else
                 {
@@ -69,22 +69,22 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习一
             SubmitTestPapersPile_1.Clear();
             // If nothing matched, this is a default struct (Name null, number 0) and both queues
             // keep their contents.
-            return que;
+            return paper;
         }
         public StudentTestPapers SendBack(string Name, int Serial_Numeber)
         {
-            bool a = true;
-            StudentTestPapers que;
-            que = new StudentTestPapers();
+            bool searching = true;
+            StudentTestPapers paper;
+            paper = new StudentTestPapers();
             foreach (StudentTestPapers studenttest in OutTestPapersPile)
             {
-                if (a && studenttest.Name.Equals(Name) && studenttest.Serial_Numeber.Equals(Serial_Numeber))
+                if (searching && studenttest.Name.Equals(Name) && studenttest.Serial_Numeber.Equals(Serial_Numeber))
                 {
-                    que = studenttest;
+                    paper = studenttest;
                     // A returned paper goes to the back of the waiting queue, not to its former
                     // place.
                     SubmitTestPapersPile.Enqueue(studenttest);
-                    a = false;
+                    searching = false;
                 }
                 else
                 {
@@ -101,14 +101,14 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习一
                 
             }
             OutTestPapersPile_1.Clear();
-            return que;
+            return paper;
         }
         public bool Quit()
         {
             // Every taken paper is appended, in order, after the papers already waiting.
-            foreach (StudentTestPapers i in OutTestPapersPile)
+            foreach (StudentTestPapers studenttest in OutTestPapersPile)
             {
-                SubmitTestPapersPile.Enqueue(i);
+                SubmitTestPapersPile.Enqueue(studenttest);
 
             }
             OutTestPapersPile.Clear();

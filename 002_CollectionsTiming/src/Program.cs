@@ -48,13 +48,13 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习三
 
             Console.WriteLine(sww.Elapsed.TotalSeconds);
 
-            t.StarTime();
+            t.StartTime();
             AddRow_1100W<Collection>();
             t.StopTime();
             Console.WriteLine(t.Elapsed.TotalSeconds);
             t.Reset();
 
-            t.StarTime();
+            t.StartTime();
             AddRow_1100W<System.Collections.ArrayList>();
             t.StopTime();
             Console.WriteLine(t.Elapsed.TotalSeconds);

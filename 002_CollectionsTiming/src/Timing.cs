@@ -4,7 +4,7 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习三
     using System.Diagnostics;
 
     /// <summary>
-    /// Times the code run between StarTime and StopTime.
+    /// Times the code run between StartTime and StopTime.
     /// </summary>
     public class Timing
     {
@@ -12,7 +12,7 @@ namespace 第一章_Collections_类_泛型类和Timing类概述_练习三
 
         public TimeSpan Elapsed { get { return watch.Elapsed; } }
 
-        public void StarTime()
+        public void StartTime()
         {
             watch.Start();
         }
